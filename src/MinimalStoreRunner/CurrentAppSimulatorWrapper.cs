@@ -5,6 +5,19 @@ using Windows.Storage;
 
 namespace WinMetroRunner
 {
+    interface ICurrentApp
+    {
+        Guid AppId { get; }
+        LicenseInformation LicenseInformation { get; }
+        Uri LinkUri { get; }
+        IAsyncOperation<string> GetAppReceiptAsync();
+        IAsyncOperation<string> GetProductReceiptAsync(string productId);
+        IAsyncOperation<ListingInformation> LoadListingInformationAsync();
+        IAsyncAction ReloadSimulatorAsync(StorageFile simulatorSettingsFile);
+        IAsyncOperation<string> RequestAppPurchaseAsync(bool includeReceipt);
+        IAsyncOperation<string> RequestProductPurchaseAsync(string productId, bool includeReceipt);
+    }
+
     class CurrentAppSimulatorWrapper : ICurrentApp
     {
         public Guid AppId
